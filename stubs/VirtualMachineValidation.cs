@@ -12,7 +12,7 @@ namespace com.softwarekey.Client.Licensing
 
 	public class VirtualMachineValidation
 	{
-		public bool IsVirtual { get; private set; }
+		public bool IsVirtual => Type != VirtualMachineType.None;
 		public VirtualMachineType Type { get; private set; }
 
 		public void Validate()
@@ -25,7 +25,6 @@ namespace com.softwarekey.Client.Licensing
 				: dmi.Contains("Xen") ? VirtualMachineType.Xen
 				: Read("/proc/cpuinfo").Contains(" hypervisor") ? VirtualMachineType.Unknown
 				: VirtualMachineType.None;
-			IsVirtual = Type != VirtualMachineType.None;
 		}
 
 		private static string Read(string path)
